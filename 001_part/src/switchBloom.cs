@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class switchBloom : MonoBehaviour
+{
+    public switchBloom()
+    {
+    }
+
+    /// <summary>
+    /// Empty; this component changes nothing at startup or per frame.
+    /// </summary>
+    public void Start()
+    {
+    }
+
+    public void Update()
+    {
+    }
+}
