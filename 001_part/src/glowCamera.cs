@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class glowCamera : MonoBehaviour
 {
+    public Camera cam;
+    public MonoBehaviour bloom;
+
     public glowCamera()
     {
     }

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class PauseMenu : MonoBehaviour {
+	public static bool paused;
+}

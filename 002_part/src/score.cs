@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class score : MonoBehaviour {
+	public static bool updateScore;
+}
