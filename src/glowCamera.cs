@@ -7,15 +7,11 @@ public partial class glowCamera : MonoBehaviour
     public Camera cam;
     public MonoBehaviour bloom;
 
-    public glowCamera()
-    {
-    }
-
     public void Start()
     {
         // Only a stored value of exactly 1 enables glow; a missing key defaults to 0, so glow
         // stays off.
-        if (UnityEngine.PlayerPrefs.GetInt("glowing", 0) == 1)
+        if (PlayerPrefs.GetInt("glowing", 0) == 1)
         {
             this.cam.hdr = true;
             this.bloom.enabled = true;

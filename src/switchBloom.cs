@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class switchBloom : MonoBehaviour
 {
-    public switchBloom()
-    {
-    }
-
     /// <summary>
     /// Empty; this component changes nothing at startup or per frame.
     /// </summary>
