@@ -24,8 +24,8 @@ public class mousePress : MonoBehaviour {
 	}
 	public void mainMenu() {
 		PauseMenu.paused = false;
-	// Restores the listener volume before the menu loads.
-	AudioListener.volume = 1f;
+		// Restores the listener volume before the menu loads.
+		AudioListener.volume = 1f;
 		Time.timeScale = 1;
 		score.updateScore = true;
 		Application.LoadLevel("Menu");
@@ -68,10 +68,10 @@ public class mousePress : MonoBehaviour {
 		} else if (button == "rightArrow") {
 			right=true;
 		} else if (button == "ad1") {
-     		print(gameObject.GetComponent<GUITexture>().pixelInset.width);
+			print(gameObject.GetComponent<GUITexture>().pixelInset.width);
 			// Zero width and height hide this button after it is pressed.
 			gameObject.GetComponent<GUITexture>().pixelInset = new Rect(Screen.width/2,0,0*Screen.width,0*Screen.width);
-     		print(gameObject.GetComponent<GUITexture>().pixelInset.width);
+			print(gameObject.GetComponent<GUITexture>().pixelInset.width);
 			Application.OpenURL("https://play.google.com/store/apps/details?id=ro.teltario.illegalracing");
 		} else if (button == "ad2") {
 			Application.OpenURL("https://play.google.com/store/apps/details?id=ro.teltario.citycarsracer");
